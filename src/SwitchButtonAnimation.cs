@@ -1,0 +1,38 @@
+using UnityEngine;
+
+namespace SwitchButtonLibrary
+{
+    public class SwitchButtonAnimation : MonoBehaviour
+    {
+        [SerializeField] private string _pressTriggerId;
+        [SerializeField] private string _releaseTriggerId;
+
+        [SerializeField] private string _pressAnimationClipName;
+        [SerializeField] private string _releaseAnimationClipName;
+
+        [SerializeField] private Animator _animator;
+
+        public bool IsAnimationRunning()
+        {
+            var animatorLayerIndex = 0;
+            // Reads only the first clip on layer 0; with no clip playing the array is empty and
+            // indexing throws.
+            var animatorClip = _animator.GetCurrentAnimatorClipInfo(animatorLayerIndex)[0].clip;
+            var currentAnimationClipName = animatorClip.name;
+            // Any clip other than the two configured ones counts as idle, so the button accepts
+            // input.
+            return currentAnimationClipName == _pressAnimationClipName ||
+                   currentAnimationClipName == _releaseAnimationClipName;
+        }
+
+        public void Press()
+        {
+            _animator.SetTrigger(_pressTriggerId);
+        }
+
+        public void Release()
+        {
+            _animator.SetTrigger(_releaseTriggerId);
+        }
+    }
+}
