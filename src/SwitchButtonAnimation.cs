@@ -15,9 +15,14 @@ namespace SwitchButtonLibrary
         public bool IsAnimationRunning()
         {
             var animatorLayerIndex = 0;
-            // Reads only the first clip on layer 0; with no clip playing the array is empty and
-            // indexing throws.
-            var animatorClip = _animator.GetCurrentAnimatorClipInfo(animatorLayerIndex)[0].clip;
+            // Reads only the first clip on layer 0; with no clip playing no animation runs.
+            var animatorClipInfos = _animator.GetCurrentAnimatorClipInfo(animatorLayerIndex);
+            if (animatorClipInfos.Length == 0)
+            {
+                return false;
+            }
+
+            var animatorClip = animatorClipInfos[0].clip;
             var currentAnimationClipName = animatorClip.name;
             // Any clip other than the two configured ones counts as idle, so the button accepts
             // input.
