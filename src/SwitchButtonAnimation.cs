@@ -22,8 +22,7 @@ namespace SwitchButtonLibrary
                 return false;
             }
 
-            var animatorClip = animatorClipInfos[0].clip;
-            var currentAnimationClipName = animatorClip.name;
+            var currentAnimationClipName = animatorClipInfos[0].clip.name;
             // Any clip other than the two configured ones counts as idle, so the button accepts
             // input.
             return currentAnimationClipName == _pressAnimationClipName ||
